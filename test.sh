@@ -11,6 +11,8 @@ check() { # what, the text expected, curl's arguments
 }
 ajax=(-H 'X-Requested-With: XMLHttpRequest')
 rows='\{"Data":\[\{"Id":1,"Name":"A","Notes":"test"\},\{"Id":2,"Name":"B","Notes":"test2"\}\],"Total":2\}'
+check "home page" '<h2>Welcome to ASP.NET MVC!</h2>' $url/
+check "grid page" '<td>A</td>.*value="test".*<td>B</td>.*value="test2"' $url/Business/List
 check "grid rows" "^$rows$" "${ajax[@]}" -d '' $url/Business/List
 check "save" '^\{"Data":\[\{"Id":1,"Name":"A","Notes":"saved"\},\{"Id":2,"Name":"B","Notes":"test2"\}\],"Total":2\}$' "${ajax[@]}" -d 'id=1&notes=new' $url/Business/SaveAjaxEditing
 check "save without id" "^$rows$" "${ajax[@]}" -d 'notes=new' $url/Business/SaveAjaxEditing
