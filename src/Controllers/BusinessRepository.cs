@@ -24,8 +24,8 @@ namespace MvcApplication2.Controllers
         public Business GetBusiness(int id)
         {
             var business = new Business();
-            foreach (var task in _businesses.Where(t => t.Id == id)) {
-                business = task;
+            foreach (var match in _businesses.Where(b => b.Id == id)) {
+                business = match;
                 break;
             }
 
@@ -39,8 +39,8 @@ namespace MvcApplication2.Controllers
 
         public void SaveBusiness(Business business)
         {
-            foreach (var task in _businesses.Where(t => t.Id == business.Id)) {
-                task.Notes = "saved";
+            foreach (var match in _businesses.Where(b => b.Id == business.Id)) {
+                match.Notes = "saved";
             }
         }
     }
