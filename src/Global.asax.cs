@@ -10,8 +10,6 @@ namespace MvcApplication2
 
     public class MvcApplication : System.Web.HttpApplication
     {
-        private const string ClassName = "MvcApplication";
-
         public static void RegisterGlobalFilters(GlobalFilterCollection filters)
         {
             filters.Add(new HandleErrorAttribute());
